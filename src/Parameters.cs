@@ -1,0 +1,83 @@
+using System;
+using System.Collections;
+using System.Linq;
+
+/// <summary>
+/// used to pass parameters to stored procedure
+/// </summary>
+public class Parameters
+{
+    ArrayList Name;
+    ArrayList Value;
+
+    /// <summary>
+    /// impprted constrcutor creates new parameter set of object
+    /// </summary>
+    public Parameters()
+    {
+        Name = new ArrayList();
+        Value = new ArrayList();
+    }
+
+    /// <summary>
+    /// add single parameter to parameters set
+    /// </summary>
+    /// <param name="ParameterName"></param>
+    /// <param name="ParameterValue"></param>
+    public void AddParameter(string ParameterName, Object ParameterValue)
+    {
+        Name.Add(ParameterName);
+        Value.Add(ParameterValue);
+    }
+
+    /// <summary>
+    /// number of parameteres added to the object
+    /// </summary>
+    public int Count
+    {
+        get
+        {
+            return Name.Count;
+        }
+    }
+
+    /// <summary>
+    /// returns parameter name array
+    /// </summary>
+    public String[] Names
+    {
+        get
+        {
+            String[] o = (String[])Name.ToArray(typeof(string));
+            return o;
+        }
+    }
+
+    /// <summary>
+    /// returns parameter values 
+    /// </summary>
+    public Object[] Values
+    {
+        get
+        {
+            Object[] o = (Object[])Value.ToArray(typeof(object));
+            return o;
+        }
+    }
+
+    /// <summary>
+    /// stores name & value together in one object - used internally by class code
+    /// </summary>
+    private struct Items
+    {
+        /// <summary>
+        /// parameter name
+        /// </summary>
+        public string Name;
+
+        /// <summary>
+        /// parameter value
+        /// </summary>
+        public string Value;
+    }
+}
