@@ -15,8 +15,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using HtmlAgilityPack;
-using Client.Classes;
-using Talsatia.Youtube.DAL;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using System.Net.Http.Headers;

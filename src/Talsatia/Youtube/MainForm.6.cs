@@ -110,7 +110,7 @@ namespace Talsatia.Youtube
             // A relative link such as "/abc" becomes absolute by dropping the leading slash and
             // prefixing the site root.
             if (channelUrl.StartsWith("/")) channelUrl = "https://www.youtube.com/" + channelUrl.TrimStart('/');
-            var tblProjects = new Talsatia.Youtube.tblProjects();
+            var tblProjects = new tblProjects();
             // If no entry matched, eventUrl is still empty and an empty link is stored.
             tblProjects.AddEntry(projectId, _selectedEventKeyword, eventUrl);
             ShowProjectEntries(projectId);

@@ -257,10 +257,8 @@ namespace Talsatia.Youtube
         /// </summary>
         bool _needToSearchOnYt = true;
 
-        YoutubeEvent _youtubeEventForm = null;
         string _selectedChannelName = string.Empty;
 
-        string _selectedEventKeyword = string.Empty;
         Button _createEventButton = null;
         string _accountId = string.Empty;
         bool _IsGetChannelRequest = false;
@@ -292,6 +290,13 @@ namespace Talsatia.Youtube
             // defined elsewhere in the class.
             cboProjectsLE.TextChanged += CboProjectsLE_TextChanged;
         }
+
+        /// <summary>
+        /// Internet Explorer's browser-emulation feature control subkeys, the plain one and the
+        /// Wow6432Node one; each follows a root key's name, hence the leading backslash.
+        /// </summary>
+        private const string BrowserKeyPath = @"\SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION";
+        private const string BrowserKeyPath64 = @"\SOFTWARE\Wow6432Node\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION";
 
         //for browser emulation
         public static void CreateBrowserKey(bool IgnoreIDocDirective = false)
@@ -345,7 +350,7 @@ namespace Talsatia.Youtube
             try
             {
                 Microsoft.Win32.Registry.SetValue(
-                    pathLocalMachine + BrowserKeyPath,
+                    pathLocalMachine + BrowserKeyPath64,
                     Process.GetCurrentProcess().ProcessName + ".exe",
                     RegVal,
                     Microsoft.Win32.RegistryValueKind.DWord);
