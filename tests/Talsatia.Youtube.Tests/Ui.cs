@@ -116,12 +116,17 @@ namespace Talsatia.Youtube.Tests
         protected static string Dir => TestContext.CurrentContext.TestDirectory;
 
         [SetUp]
-        public void StartProgram()
+        public void StartWithFreshFiles()
         {
             Environment.CurrentDirectory = Dir;
             System.IO.File.WriteAllText("Files/CustomKeywords.txt", "[]");
             System.IO.File.WriteAllText("Files/Keywords.txt", "");
             Ui.Reset();
+            StartProgram();
+        }
+
+        protected void StartProgram()
+        {
             Form = new MainForm();
             Form.Show();
             Ui.Settle(100);

@@ -452,14 +452,16 @@ namespace Talsatia.Youtube
         {
             if (dataGridView1.Columns != null && dataGridView1.Columns.Count > 0)
             {
-                // Assumes at least three columns: column 0 is hidden, columns 1 and 2 are locked
-                // with fixed widths, and any later columns keep their edit state.
+                // Assumes four columns: column 0 is hidden, columns 1 and 2 are locked with fixed
+                // widths, and column 3, Select, is left to tick (Mono binds a plain list's columns
+                // read only, so it is opened explicitly).
                 dataGridView1.Columns[0].Width = 10;
                 dataGridView1.Columns[0].Visible = false;
                 dataGridView1.Columns[1].ReadOnly = true;
                 dataGridView1.Columns[1].Width = 80;
                 dataGridView1.Columns[2].ReadOnly = true;
                 dataGridView1.Columns[2].Width = 50;
+                dataGridView1.Columns[3].ReadOnly = false;
             }
         }
 
@@ -583,7 +585,7 @@ namespace Talsatia.Youtube
         private void SaveTxtOrCsvList(List<string> list = null, string list1 = null)
         {
             // The string argument only gates the dialog; the lines written always come from
-            // TbxKeywords, split on Environment.NewLine with empty lines dropped.
+            // TbxKeywords, split on CRLF (the text box's line break) with empty lines dropped.
             if (list1 != null && list1.Any())
             {
                 SaveFileDialog sfd = new SaveFileDialog();
@@ -602,7 +604,7 @@ namespace Talsatia.Youtube
                         {
                             writer.WriteLine("Keywords");
 
-                            foreach (var item in TbxKeywords.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
+                            foreach (var item in TbxKeywords.Text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
                             {
                                 // Each CSV row is the keyword followed by a comma, under a
                                 // one-column Keywords header.
@@ -616,7 +618,7 @@ namespace Talsatia.Youtube
                         //To write to a file using StreamWriter class  
                         using (StreamWriter writer = new StreamWriter(sfd.FileName))
                         {
-                            foreach (var item in TbxKeywords.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
+                            foreach (var item in TbxKeywords.Text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
                             {
                                 writer.WriteLine(item.ToString());
                             }
