@@ -33,5 +33,23 @@ namespace Talsatia.Youtube.Properties {
                 this["Id"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://clients1.google.com/complete/search?client=youtube&hl=en&gl=in&sugexp=ytd_arm_4&gs_rn=23&gs_ri=youtube&ds=yt&cp={0}&gs_id=o&q={1}&callback=google.sbox.p50&gs_gbg=81jUvN4JN62d64iyB09wKA9Q8spG")]
+        public string SuggestionUrl {
+            get {
+                return ((string)(this["SuggestionUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.youtube.com/results?search_query={0}")]
+        public string SearchUrl {
+            get {
+                return ((string)(this["SearchUrl"]));
+            }
+        }
     }
 }

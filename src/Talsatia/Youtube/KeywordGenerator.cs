@@ -534,7 +534,7 @@ namespace Talsatia.Youtube
 
             List<string> suggestionList = new List<string>();
             string uriEncoded = Uri.EscapeDataString(keyword);
-            string copyUrl = "https://clients1.google.com/complete/search?client=youtube&hl=en&gl=in&sugexp=ytd_arm_4&gs_rn=23&gs_ri=youtube&ds=yt&cp={0}&gs_id=o&q={1}&callback=google.sbox.p50&gs_gbg=81jUvN4JN62d64iyB09wKA9Q8spG";
+            string copyUrl = Properties.Settings.Default.SuggestionUrl;
             // Placeholder 0 gets the phrase's character count ("cat a" gives 5) and placeholder 1
             // the escaped phrase.
             copyUrl = string.Format(copyUrl, keyword.Count(), uriEncoded);

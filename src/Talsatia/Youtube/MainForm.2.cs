@@ -43,7 +43,7 @@ namespace Talsatia.Youtube
             var suggestionList = new List<string>();
 
             var uriEncoded = Uri.EscapeUriString(keyword);
-            var copyUrl = @"https://clients1.google.com/complete/search?client=youtube&hl=en&gl=in&sugexp=ytd_arm_4&gs_rn=23&gs_ri=youtube&ds=yt&cp={0}&gs_id=o&q={1}&callback=google.sbox.p50&gs_gbg=81jUvN4JN62d64iyB09wKA9Q8spG";
+            var copyUrl = Settings.Default.SuggestionUrl;
             // The cp parameter gets the keyword's character count and q gets the escaped keyword.
             copyUrl = string.Format(copyUrl, keyword.Count(), uriEncoded);
 
@@ -321,7 +321,7 @@ namespace Talsatia.Youtube
             var searchResult = keyword;
 
             //Search
-            var copySearchUrl = @"https://www.youtube.com/results?search_query={0}";
+            var copySearchUrl = Settings.Default.SearchUrl;
             copySearchUrl = string.Format(copySearchUrl, uriEncoded);
             HttpResponseMessage res = await _client.GetAsync(copySearchUrl);
             if (res.IsSuccessStatusCode)
