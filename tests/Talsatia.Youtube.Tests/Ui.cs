@@ -122,8 +122,11 @@ namespace Talsatia.Youtube.Tests
             System.IO.File.WriteAllText("Files/CustomKeywords.txt", "[]");
             System.IO.File.WriteAllText("Files/Keywords.txt", "");
             Ui.Reset();
+            BeforeStart();
             StartProgram();
         }
+
+        protected virtual void BeforeStart() { }
 
         protected void StartProgram()
         {

@@ -120,12 +120,12 @@ namespace Talsatia.Youtube
                     if (btnAdd.Text == "Save")
                     {
                         var SaveQuery = string.Format("update tbluser set email = '{0}', [password] = '{1}', channels = '{2}' where id = {3}", textEmail.Text.Replace("'", "''"), textPassword.Text.Replace("'", "''"), _channels.Replace("'", "''"), EditUserID);
-                        DataAccessLayer.ExecuteNonQuery(SaveQuery);
+                        DataAccessLayer.ExecuteNonQuery(new[] { SaveQuery });
                     }
                     else
                     {
                         var sql = "Insert Into tblUser(Email,[Password],Channels) Values('" + textEmail.Text.Replace("'", "''") + "','" + textPassword.Text.Replace("'", "''") + "','" + _channels.Replace("'", "''") + "')";
-                        DataAccessLayer.ExecuteNonQuery(sql);
+                        DataAccessLayer.ExecuteNonQuery(new[] { sql });
                         var dtUser = user.GetByEmail(textEmail.Text);
                         if (dtUser.Rows.Count > 0)
                         {
@@ -170,7 +170,7 @@ namespace Talsatia.Youtube
 
                     tblUser user = new tblUser();
                     var sql = "Insert Into tblUser(Email,[Password],Channels) Values('" + textEmail.Text.Replace("'", "''") + "','" + textPassword.Text.Replace("'", "''") + "','" + _channels.Replace("'", "''") + "')";
-                    DataAccessLayer.ExecuteNonQuery(sql);
+                    DataAccessLayer.ExecuteNonQuery(new[] { sql });
                     var dtUser = user.GetByEmail(textEmail.Text);
                     if (dtUser.Rows.Count > 0)
                     {

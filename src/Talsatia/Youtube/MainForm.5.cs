@@ -165,7 +165,7 @@ namespace Talsatia.Youtube
                     if (EditUserID == 0)
                     {
                         string sql = "Insert Into tblUser(Email,[Password],Channels) Values('" + textEmail.Text.Replace("'", "''") + "','" + textPassword.Text.Replace("'", "''") + "','" + tbChannel.Text.Replace("'", "''") + "')";
-                        DataAccessLayer.ExecuteNonQuery(sql);
+                        DataAccessLayer.ExecuteNonQuery(new[] { sql });
                         DataTable dt = user.GetByEmail(textEmail.Text);
                         if (dt.Rows.Count > 0)
                         {
@@ -179,7 +179,7 @@ namespace Talsatia.Youtube
                     else
                     {
                         string tw = "Update tblUser Set Email='"+ textEmail.Text.Replace("'", "''")+"', [Password]='" + textPassword.Text.Replace("'", "''") + "', Channels='" + tbChannel.Text.Replace("'", "''") + "' Where ID=" + EditUserID;
-                        DataAccessLayer.ExecuteNonQuery(tw);
+                        DataAccessLayer.ExecuteNonQuery(new[] { tw });
                     }
                 }
                 else
@@ -411,7 +411,6 @@ namespace Talsatia.Youtube
                 return "Error";
               }
 
-              request.ServicePoint.MaxIdleTime = 1;
               request.ContentType = "application/x-www-form-urlencoded";
               request.Accept = "image/gif, image/x-xbitmap, image/jpeg, image/pjpeg, application/x-shockwave-flash, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/msword, */*";
               request.Headers.Add("Accept-Language: en-US,en");
