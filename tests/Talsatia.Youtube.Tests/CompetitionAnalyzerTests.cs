@@ -11,7 +11,7 @@ namespace Talsatia.Youtube.Tests
     {
         DataGridView Grid => Get<DataGridView>("dataGridView1");
 
-        string[] Shown => Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Keyword"].Value + " " + r.Cells["Count"].Value).ToArray();
+        string[] Shown => Ui.Rows(Grid, "Keyword", "Count");
 
         List<KeywordResponse> Results => Get<List<KeywordResponse>>("_keywordResponseListForCompetition");
 
@@ -28,15 +28,6 @@ namespace Talsatia.Youtube.Tests
             Ui.Answer(before);
             Ui.Answer(Ui.File(TempFile(filterIndex == 1 ? "in.txt" : "in.csv", text), filterIndex));
             Click("btnImportKeywordCompetition");
-        }
-
-        void Tick(int row)
-        {
-            var cell = (DataGridViewCheckBoxCell)Grid.Rows[row].Cells["Select"];
-            Grid.CurrentCell = cell;
-            Assert.IsTrue(Grid.BeginEdit(false), "the Select cell can be ticked");
-            cell.EditingCellFormattedValue = true;
-            Grid.EndEdit();
         }
 
         [SetUp]
@@ -118,8 +109,8 @@ namespace Talsatia.Youtube.Tests
             Click("BtnAddKeywordToLiveEventPoster");
             Assert.IsFalse(File.Exists("Files/LiveEventPosterKeywords.txt"));
 
-            Tick(0);
-            Tick(2);
+            Ui.Tick(Grid, 0);
+            Ui.Tick(Grid, 2);
             Click("BtnAddKeywordToLiveEventPoster");
 
             Assert.AreEqual("a\r\nc", File.ReadAllText("Files/LiveEventPosterKeywords.txt"));

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,11 +25,6 @@ namespace Talsatia.Youtube.Tests
             tabs.SelectedTab = Get<TabPage>(name);
         }
 
-        static string[] Rows(DataGridView grid, params string[] columns)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", columns.Select(c => r.Cells[c].Value))).ToArray();
-        }
-
         [Test]
         public void ProjectsAreAddedShownWithTheirEntriesAndDeleted()
         {
@@ -47,7 +41,7 @@ namespace Talsatia.Youtube.Tests
             new tblProjects().AddEntry(id, "drone crash", "https://www.youtube.com/watch?v=Crsh8Ocea08");
             projects.SelectedIndex = 0;
             projects.SelectedIndex = 1;
-            Assert.AreEqual(new[] { "drone crash https://www.youtube.com/watch?v=Crsh8Ocea08" }, Rows(Get<DataGridView>("dgProjectKeywords"), "Keyword", "EventURL"));
+            Assert.AreEqual(new[] { "drone crash https://www.youtube.com/watch?v=Crsh8Ocea08" }, Ui.Rows(Get<DataGridView>("dgProjectKeywords"), "Keyword", "EventURL"));
 
             Ui.Answer(Ui.Click("Yes"));
             save.PerformClick();
@@ -66,7 +60,7 @@ namespace Talsatia.Youtube.Tests
             ShowHiddenTab("tabPage4");
             Form.GetAllUsers();
             var grid = Get<DataGridView>("dataGridAccounts");
-            Assert.AreEqual(new[] { "ann@example.com ********", "bob@example.com ********" }, Rows(grid, "Email", "Mask"));
+            Assert.AreEqual(new[] { "ann@example.com ********", "bob@example.com ********" }, Ui.Rows(grid, "Email", "Mask"));
             Assert.IsTrue(grid.Columns["Mask"].Visible);
             Assert.IsFalse(grid.Columns["Password"].Visible);
 
@@ -85,7 +79,7 @@ namespace Talsatia.Youtube.Tests
             Assert.AreEqual('\0', Get<TextBox>("textPassword").PasswordChar);
 
             Click("btnDelete");
-            Assert.AreEqual(new[] { "ann@example.com" }, Rows(Get<DataGridView>("dataGridAccounts"), "Email"));
+            Assert.AreEqual(new[] { "ann@example.com" }, Ui.Rows(Get<DataGridView>("dataGridAccounts"), "Email"));
         }
 
         [Test]
@@ -100,20 +94,14 @@ namespace Talsatia.Youtube.Tests
             ShowHiddenTab("tpRankChecker");
             Get<ComboBox>("cboProjectsRC").SelectedIndex = 1;
             var grid = Get<DataGridView>("dataGridKeywordsRC");
-            foreach (var row in new[] { 0, 1 })
-            {
-                var cell = grid.Rows[row].Cells["Select"];
-                grid.CurrentCell = cell;
-                Assert.IsTrue(grid.BeginEdit(false));
-                ((DataGridViewCheckBoxCell)cell).EditingCellFormattedValue = true;
-                grid.EndEdit();
-            }
+            Ui.Tick(grid, 0);
+            Ui.Tick(grid, 1);
 
             Click("btnCheckRanking");
             Ui.WaitUntil(() => Get<Button>("btnCheckRanking").Enabled, 120);
 
             grid = Get<DataGridView>("dataGridKeywordsRC");
-            Assert.AreEqual(new[] { "drone crash 2", "drone camera 0", "drone repair " }, Rows(grid, "Keyword", "Rank"));
+            Assert.AreEqual(new[] { "drone crash 2", "drone camera 0", "drone repair " }, Ui.Rows(grid, "Keyword", "Rank"));
             var today = DateTime.Now.ToString("yyyy-MM-dd");
             Assert.AreEqual(new[] { true, true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => (r.Cells["RankDate"].Value as string ?? "").StartsWith(today)));
         }

@@ -70,6 +70,22 @@ namespace Talsatia.Youtube.Tests
             };
         }
 
+        /// <summary>A grid's rows, each as its cells in these columns joined by spaces.</summary>
+        public static string[] Rows(DataGridView grid, params string[] columns)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", columns.Select(c => r.Cells[c].Value))).ToArray();
+        }
+
+        /// <summary>Ticks a grid's Select check box as a user does, which fails on a read-only cell.</summary>
+        public static void Tick(DataGridView grid, int row)
+        {
+            var cell = (DataGridViewCheckBoxCell)grid.Rows[row].Cells["Select"];
+            grid.CurrentCell = cell;
+            Assert.IsTrue(grid.BeginEdit(false), "the Select cell can be ticked");
+            cell.EditingCellFormattedValue = true;
+            grid.EndEdit();
+        }
+
         static void AnswerOpenForms()
         {
             foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !seen.Contains(x)).ToList())

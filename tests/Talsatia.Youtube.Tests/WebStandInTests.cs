@@ -63,18 +63,17 @@ namespace Talsatia.Youtube.Tests
         public void FindCountsTitlesHoldingEveryWordOrTheExactPhrase()
         {
             var grid = Get<DataGridView>("dataGridView1");
-            Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Keyword"].Value + " " + r.Cells["Count"].Value).ToArray();
             Get<TabControl>("tabControl1").SelectedIndex = 1;
             Get<TextBox>("TbxKeywordsForCompetion").Text = "drone camera\r\nfor beginners\r\nbeginners drone";
             Click("btnFind");
             Ui.WaitUntil(() => grid.Rows.Count == 3 && Get<Button>("btnFind").Enabled);
-            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 5" }, shown());
+            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 5" }, Ui.Rows(grid, "Keyword", "Count"));
 
             Get<CheckBox>("cbkExactMatch").Checked = true;
             Ui.Answer(Ui.Click("Yes"));
             Click("btnFind");
             Ui.WaitUntil(() => grid.Rows.Count == 3 && Get<Button>("btnFind").Enabled);
-            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 0" }, shown());
+            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 0" }, Ui.Rows(grid, "Keyword", "Count"));
         }
     }
 }
