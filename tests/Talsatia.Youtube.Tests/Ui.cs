@@ -52,7 +52,7 @@ namespace Talsatia.Youtube.Tests
             foreach (var a in next) answers.Enqueue(a);
         }
 
-        /// <summary>Clicks the button with this text; a message box left unanswered gets its last button.</summary>
+        /// <summary>Clicks the button with this text.</summary>
         public static Action<Form> Click(string text)
         {
             return f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
@@ -86,6 +86,8 @@ namespace Talsatia.Youtube.Tests
             grid.EndEdit();
         }
 
+        /// <summary>Records each new message box and gives each new modal form the next answer; a
+        /// message box left unanswered gets its last button.</summary>
         static void AnswerOpenForms()
         {
             foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !seen.Contains(x)).ToList())
