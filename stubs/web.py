@@ -7,7 +7,7 @@ the request:
   callback-wrapped list of [suggestion, 0] entries that GetSuggestion parses;
 - /results?search_query=allintitle: ...: how many titles hold every word of the query (the
   exact phrase when it is quoted), in the element of class "num-results first-focus";
-- /search?q=...&start=N: the titles holding every word of q, from offset N in pages of 100,
+- /search?q=...&start=N: the titles holding every word of q, from offset N in pages of 10,
   as <h3 class="r"><a href="..."> results; the last page says the rest were omitted.
 The program reaches the first two through its settings and the third as an HTTP proxy
 (http_proxy), so a request line may carry a whole URL.
@@ -18,7 +18,7 @@ import html, json, os, re, sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs
 
-PAGE = 100
+PAGE = 10
 
 def words(text):
     return re.findall(r"[a-z0-9]+", text.lower())

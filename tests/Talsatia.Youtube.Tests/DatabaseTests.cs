@@ -82,28 +82,33 @@ namespace Talsatia.Youtube.Tests
             Assert.AreEqual(new[] { "ann@example.com" }, Ui.Rows(Get<DataGridView>("dataGridAccounts"), "Email"));
         }
 
+        /// <summary>
+        /// The search stand-in answers ten results a page: "drone" holds the video 14th, on the
+        /// second page, and "zebra crossing" finds nothing, which leaves its rank as it was.
+        /// </summary>
         [Test]
         public void CheckRankingSavesEachTickedEntrysRankAndDate()
         {
             var projects = new tblProjects();
             projects.Add("Drones");
             var id = Convert.ToInt32(projects.GetAll().Rows[0]["ID"]);
+            projects.AddEntry(id, "zebra crossing", "https://www.youtube.com/watch?v=NotListed02");
             projects.AddEntry(id, "drone crash", "https://www.youtube.com/watch?v=Crsh8Ocea08");
             projects.AddEntry(id, "drone camera", "https://www.youtube.com/watch?v=NotListed01");
+            projects.AddEntry(id, "drone", "https://www.youtube.com/watch?v=Rep14Home14");
             projects.AddEntry(id, "drone repair", "https://www.youtube.com/watch?v=Rep14Home14");
             ShowHiddenTab("tpRankChecker");
             Get<ComboBox>("cboProjectsRC").SelectedIndex = 1;
             var grid = Get<DataGridView>("dataGridKeywordsRC");
-            Ui.Tick(grid, 0);
-            Ui.Tick(grid, 1);
+            for (int row = 0; row < 4; row++) Ui.Tick(grid, row);
 
             Click("btnCheckRanking");
             Ui.WaitUntil(() => Get<Button>("btnCheckRanking").Enabled, 120);
 
             grid = Get<DataGridView>("dataGridKeywordsRC");
-            Assert.AreEqual(new[] { "drone crash 2", "drone camera 0", "drone repair " }, Ui.Rows(grid, "Keyword", "Rank"));
+            Assert.AreEqual(new[] { "zebra crossing ", "drone crash 2", "drone camera 0", "drone 14", "drone repair " }, Ui.Rows(grid, "Keyword", "Rank"));
             var today = DateTime.Now.ToString("yyyy-MM-dd");
-            Assert.AreEqual(new[] { true, true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => (r.Cells["RankDate"].Value as string ?? "").StartsWith(today)));
+            Assert.AreEqual(new[] { false, true, true, true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => (r.Cells["RankDate"].Value as string ?? "").StartsWith(today)));
         }
     }
 }

@@ -59,21 +59,34 @@ namespace Talsatia.Youtube.Tests
             }, Get<TextBox>("TbxKeywords").Lines);
         }
 
+        /// <summary>
+        /// The stand-in sends the é of "pizza & pasta at the café" as \u00e9, at the very end of
+        /// the suggestion; the escape is dropped and the ampersand reaches the query.
+        /// </summary>
+        [Test]
+        public void SuggestionsKeepAmpersandsAndDropUnicodeEscapes()
+        {
+            Get<TextBox>("TbxSeedKeyword").Text = "pizza &";
+            Click("BtnGo");
+            Ui.WaitUntil(() => Get<Label>("LblStatus").Text.StartsWith("Processing completed"));
+            Assert.AreEqual(new[] { "pizza & pasta at the caf" }, Get<TextBox>("TbxKeywords").Lines);
+        }
+
         [Test]
         public void FindCountsTitlesHoldingEveryWordOrTheExactPhrase()
         {
             var grid = Get<DataGridView>("dataGridView1");
             Get<TabControl>("tabControl1").SelectedIndex = 1;
-            Get<TextBox>("TbxKeywordsForCompetion").Text = "drone camera\r\nfor beginners\r\nbeginners drone";
+            Get<TextBox>("TbxKeywordsForCompetion").Text = "drone camera\r\nfor beginners\r\nbeginners drone\r\npizza & pasta";
             Click("btnFind");
-            Ui.WaitUntil(() => grid.Rows.Count == 3 && Get<Button>("btnFind").Enabled);
-            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 5" }, Ui.Rows(grid, "Keyword", "Count"));
+            Ui.WaitUntil(() => grid.Rows.Count == 4 && Get<Button>("btnFind").Enabled);
+            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 5", "pizza & pasta 1" }, Ui.Rows(grid, "Keyword", "Count"));
 
             Get<CheckBox>("cbkExactMatch").Checked = true;
             Ui.Answer(Ui.Click("Yes"));
             Click("btnFind");
-            Ui.WaitUntil(() => grid.Rows.Count == 3 && Get<Button>("btnFind").Enabled);
-            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 0" }, Ui.Rows(grid, "Keyword", "Count"));
+            Ui.WaitUntil(() => grid.Rows.Count == 4 && Get<Button>("btnFind").Enabled);
+            Assert.AreEqual(new[] { "drone camera 2", "for beginners 9", "beginners drone 0", "pizza & pasta 1" }, Ui.Rows(grid, "Keyword", "Count"));
         }
     }
 }

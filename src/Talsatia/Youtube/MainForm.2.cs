@@ -42,7 +42,7 @@ namespace Talsatia.Youtube
             // parsing throws.
             var suggestionList = new List<string>();
 
-            var uriEncoded = Uri.EscapeUriString(keyword);
+            var uriEncoded = Uri.EscapeDataString(keyword);
             var copyUrl = Settings.Default.SuggestionUrl;
             // The cp parameter gets the keyword's character count and q gets the escaped keyword.
             copyUrl = string.Format(copyUrl, keyword.Count(), uriEncoded);
@@ -144,7 +144,7 @@ namespace Talsatia.Youtube
             string result = text;
             if (text.Contains(@"\u"))
             {
-                result = text.Replace(text.Substring(text.IndexOf(@"\u"), 7), "");
+                result = text.Replace(text.Substring(text.IndexOf(@"\u"), 6), "");
             }
 
             return result;
@@ -317,7 +317,7 @@ namespace Talsatia.Youtube
         /// </summary>
         private async Task<string> GetKeywordCount(string rawKeyword, string keyword)
         {
-            var uriEncoded = Uri.EscapeUriString(rawKeyword);
+            var uriEncoded = Uri.EscapeDataString(rawKeyword);
             var searchResult = keyword;
 
             //Search
@@ -949,10 +949,10 @@ namespace Talsatia.Youtube
             if (value4 != null && value4.Count > 0)
                 value4[0].SetAttribute("checked", "true");
 
-            // The keywords input receives the description followed by a comma.
+            // The keywords input receives the tags, each followed by a comma.
             var value5 = elements.GetElementsByName("keywords");
-            if (value5 != null)
-                value5[0].SetAttribute("value", description + ",");
+            if (value5 != null && value5.Count > 0)
+                value5[0].SetAttribute("value", string.Join(",", tags) + ",");
 
             bool buttonClicked = false;
 

@@ -340,7 +340,10 @@ namespace Talsatia.Youtube
               if (rank.ToLower().Contains("not in first 20"))
                 rank = "0";
 
-              project.UpdateEntryRank(id, Convert.ToInt16(rank));
+              // "Unavailable" or "Error" leaves this entry's rank as it was.
+              short number;
+              if (short.TryParse(rank, out number))
+                project.UpdateEntryRank(id, number);
             }
           }
           catch (Exception exc)
@@ -387,24 +390,24 @@ namespace Talsatia.Youtube
               {
                 if (Program.RankCountry == ".com")
                 {
-                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.com/search?jl=en&q=" + Keyword + "&start=" + pageNum));
+                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.com/search?jl=en&q=" + Uri.EscapeDataString(Keyword) + "&start=" + pageNum));
                 }
                 else if (Program.RankCountry == ".co.uk")
                 {
-                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.co.uk/search?q=" + Keyword + "&start=" + pageNum));
+                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.co.uk/search?q=" + Uri.EscapeDataString(Keyword) + "&start=" + pageNum));
                 }
                 else if (Program.RankCountry == ".com.au")
                 {
-                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.com.au/search?q=" + Keyword + "&start=" + pageNum));
+                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.com.au/search?q=" + Uri.EscapeDataString(Keyword) + "&start=" + pageNum));
                 }
                 else if (Program.RankCountry == ".com(USA)")
                 {
-                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.com/search?q=" + Keyword + "&start=" + pageNum));
+                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.com/search?q=" + Uri.EscapeDataString(Keyword) + "&start=" + pageNum));
                 }
 
                 else if (Program.RankCountry == ".fr")
                 {
-                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.fr/search?q=" + Keyword + "&start=" + pageNum));
+                  request = (HttpWebRequest)HttpWebRequest.Create(new Uri("http://www.google.fr/search?q=" + Uri.EscapeDataString(Keyword) + "&start=" + pageNum));
                 }
               }
               catch {
@@ -481,7 +484,7 @@ namespace Talsatia.Youtube
 
                 if ((url == ArticleURL) || (url == ArticleURL + "/") || (url == ArticleURL.Replace("http://", "")) || (url == ArticleURL.Replace("http://", "") + "/") || (url.Replace("www.", "") == ArticleURL) || (url == ArticleURL.Replace("www.", "") + "/") || (url.Replace("http://", "") == ArticleURL + "/") || (url.Replace("http://", "") == ArticleURL.Replace("www.", "") + "/") || url == ArticleURL.Replace("http://", "http://www.") + "/")
                 {
-                  rank = (result * 100 + getPosition).ToString();
+                  rank = (pageNum + getPosition).ToString();
                   found = true;
                   break;
                 }
@@ -495,7 +498,7 @@ namespace Talsatia.Youtube
                   pageNum += 100;
                 else if ((processedPage && (!(found | s.Contains("we have omitted some entries very similar to the")))))
                 {
-                  result--;
+                  pageNum += getPosition - 1;
                 }
               }
               else if (getPosition == 1)
@@ -566,7 +569,7 @@ namespace Talsatia.Youtube
           StringBuilder sb = new StringBuilder();
           var v = System.IO.File.OpenText(filename);
           string line = v.ReadLine();
-          while (!string.IsNullOrWhiteSpace(line))
+          while (line != null)
           {
             string[] array;
             if (filterIndex == 1)
@@ -580,8 +583,8 @@ namespace Talsatia.Youtube
             }
             string keyword = array[0].Trim();
             try { count = int.Parse(array[1].Trim()); }
-            catch { }
-            if (keyword != "Keywords")
+            catch { count = 0; }
+            if (keyword != "Keywords" && keyword != "")
             {
               _keywordResponseListForCompetition.Add(new KeywordResponse { Id = Guid.NewGuid().ToString(), Keyword = keyword, Count = count});
             }

@@ -79,7 +79,7 @@ namespace Talsatia.Youtube
             HtmlNode nodeFound = null;
             string eventUrl = "";
             string channelUrl = "";
-            foreach (var node in NodeCollection)
+            foreach (var node in NodeCollection ?? Enumerable.Empty<HtmlNode>())
             {
                 // Whitespace and line breaks are stripped from link text, and spaces from the
                 // keyword, so keyword "Live Show" matches text "Live\n Show" (both become
@@ -93,10 +93,11 @@ namespace Talsatia.Youtube
                 if (aNode != null)
                 {
                     eventUrl = aNode.GetAttributeValue("href", "");
-                    // The channel link comes from the href of the entry's first button element.
+                    // The channel link comes from the href of the entry's first button element,
+                    // and stays empty when the entry has none.
                     aNode = node.Descendants("button")
                         .FirstOrDefault();
-                    channelUrl = aNode.GetAttributeValue("href", "");
+                    if (aNode != null) channelUrl = aNode.GetAttributeValue("href", "");
                     nodeFound = node;
                     // Only the first matching entry is used.
                     break;
