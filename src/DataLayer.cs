@@ -254,7 +254,7 @@ public class DataAccessLayer
                 cmd.Parameters.AddWithValue(p.Names[i], p.Values[i]);
             }
 
-            EffectedResult = cmd.ExecuteScalar().ToString();
+            EffectedResult = Convert.ToString(cmd.ExecuteScalar());
 
             cn.Close();
 
@@ -331,7 +331,7 @@ public class DataAccessLayer
             OleDbCommand cmd = new OleDbCommand(StoredProcedure_Name, cn);
             cmd.CommandType = CommandType.StoredProcedure;
 
-            EffectedResult = cmd.ExecuteScalar().ToString();
+            EffectedResult = Convert.ToString(cmd.ExecuteScalar());
 
             cn.Close();
 
@@ -358,9 +358,9 @@ public class DataAccessLayer
     /// <returns></returns>
     public static int ExecuteNonQuery(string[] SQLQuery)
     {
+        OleDbConnection cn = new OleDbConnection(ConnectionString);
         try
         {
-            OleDbConnection cn = new OleDbConnection(ConnectionString);
             int RowEffected = 0;
             cn.Open();
             for (int i =0; i < SQLQuery.Length; i++)
@@ -378,12 +378,13 @@ public class DataAccessLayer
         }
         catch (Exception)
         {
+            cn.Close();
             return -1;
         }
     }
 
     /// <summary>
-    /// execute SQL query with scaler result using parameters
+    /// execute SQL query using parameters 'no result'
     /// </summary>
     /// <param name="toString"></param>
     /// <param name="parameters"></param>
@@ -391,7 +392,7 @@ public class DataAccessLayer
     public static Response ExecuteNonQueryWithCommandText(string toString, Parameters parameters)
     {
         Response o = new Response();
-        string EffectedResult = "";
+        int RowsEffected = 0;
 
         OleDbConnection cn = new OleDbConnection(ConnectionString);
         try
@@ -406,12 +407,12 @@ public class DataAccessLayer
                 cmd.Parameters.AddWithValue(parameters.Names[i], parameters.Values[i]);
             }
 
-            EffectedResult = cmd.ExecuteScalar().ToString();
+            RowsEffected = cmd.ExecuteNonQuery();
 
             cn.Close();
 
             o.IsSuccessful = true;
-            o.ExecuteScalerValue = EffectedResult;
+            o.RowsEffected = RowsEffected;
         }
         catch (Exception x)
         {

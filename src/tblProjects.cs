@@ -25,7 +25,12 @@ public class tblProjects
     {
         Parameters p = new Parameters();
         p.AddParameter("@ID", ID);
-        DataAccessLayer.ExecuteNonQuery("tblProjects_Delete", p);
+        DataAccessLayer.Response response = DataAccessLayer.ExecuteNonQuery("tblProjects_Delete", p);
+
+        if (! response.IsSuccessful)
+        {
+            throw new Exception(response.ExceptionMessage);
+        }
     }
 
     /// <summary>
@@ -33,7 +38,12 @@ public class tblProjects
     /// </summary>
     public void DeleteAll()
     {
-        DataAccessLayer.ExecuteNonQuery("tblProjects_DeleteAll");
+        DataAccessLayer.Response response = DataAccessLayer.ExecuteNonQuery("tblProjects_DeleteAll");
+
+        if (! response.IsSuccessful)
+        {
+            throw new Exception(response.ExceptionMessage);
+        }
     }
 
     /// <summary>
@@ -44,7 +54,12 @@ public class tblProjects
     {
         Parameters p = new Parameters();
         p.AddParameter("@Project", Project);
-        DataAccessLayer.ExecuteNonQuery("tblProjects_DeleteByProjectName", p);
+        DataAccessLayer.Response response = DataAccessLayer.ExecuteNonQuery("tblProjects_DeleteByProjectName", p);
+
+        if (! response.IsSuccessful)
+        {
+            throw new Exception(response.ExceptionMessage);
+        }
     }
 
 
@@ -99,7 +114,12 @@ public class tblProjects
         p.AddParameter("@Project", Project);
         p.AddParameter("@DateAdded", DateTime.Now.ToString(DATE_FORMAT));
 
-        DataAccessLayer.ExecuteNonQuery("tblProjects_Add", p);
+        DataAccessLayer.Response response = DataAccessLayer.ExecuteNonQuery("tblProjects_Add", p);
+
+        if (! response.IsSuccessful)
+        {
+            throw new Exception(response.ExceptionMessage);
+        }
     }
 
     /// <summary>
@@ -136,7 +156,12 @@ public class tblProjects
         p.AddParameter("@ID", ID);
        
 
-        DataAccessLayer.ExecuteNonQuery("tblProjects_Update", p);
+        DataAccessLayer.Response response = DataAccessLayer.ExecuteNonQuery("tblProjects_Update", p);
+
+        if (! response.IsSuccessful)
+        {
+            throw new Exception(response.ExceptionMessage);
+        }
     }
 
     /// <summary>
@@ -150,7 +175,12 @@ public class tblProjects
         p.AddParameter("@EventURL", EventURL);
         p.AddParameter("@ID", ID);
 
-        DataAccessLayer.ExecuteNonQuery("tblProjects_UpdateEntryEventUrl", p);
+        DataAccessLayer.Response response = DataAccessLayer.ExecuteNonQuery("tblProjects_UpdateEntryEventUrl", p);
+
+        if (! response.IsSuccessful)
+        {
+            throw new Exception(response.ExceptionMessage);
+        }
     }
 
     /// <summary>

@@ -110,5 +110,17 @@ namespace Talsatia.Youtube.Tests
             var today = DateTime.Now.ToString("yyyy-MM-dd");
             Assert.AreEqual(new[] { false, true, true, true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => (r.Cells["RankDate"].Value as string ?? "").StartsWith(today)));
         }
+
+        [Test]
+        public void CommandTextStatementsReportTheRowsTheyChange()
+        {
+            new tblProjects().Add("Drones");
+            var p = new Parameters();
+            p.AddParameter("@Project", "Quadcopters");
+            var response = DataAccessLayer.ExecuteNonQueryWithCommandText("UPDATE tblProjects SET Project = @Project", p);
+            Assert.IsTrue(response.IsSuccessful, response.ExceptionMessage);
+            Assert.AreEqual(1, response.RowsEffected);
+            Assert.AreEqual("Quadcopters", new tblProjects().GetAll().Rows[0]["Project"]);
+        }
     }
 }
