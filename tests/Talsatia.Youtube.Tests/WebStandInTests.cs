@@ -64,12 +64,21 @@ namespace Talsatia.Youtube.Tests
         /// the suggestion; the escape is dropped and the ampersand reaches the query.
         /// </summary>
         [Test]
-        public void SuggestionsKeepAmpersandsAndDropUnicodeEscapes()
+        public void SuggestionsKeepAmpersandsAndDropUnicodeEscapesInBothGenerators()
         {
             Get<TextBox>("TbxSeedKeyword").Text = "pizza &";
             Click("BtnGo");
             Ui.WaitUntil(() => Get<Label>("LblStatus").Text.StartsWith("Processing completed"));
             Assert.AreEqual(new[] { "pizza & pasta at the caf" }, Get<TextBox>("TbxKeywords").Lines);
+
+            using (var generator = new KeywordGenerator())
+            {
+                generator.Show();
+                Ui.Get<TextBox>(generator, "TbxSeedKeyword").Text = "pizza &";
+                Ui.Get<Button>(generator, "BtnGo").PerformClick();
+                Ui.WaitUntil(() => Ui.Get<Label>(generator, "LblStatus").Text.StartsWith("Processing completed"));
+                Assert.AreEqual(new[] { "pizza & pasta at the caf" }, Ui.Get<TextBox>(generator, "TbxKeywords").Lines);
+            }
         }
 
         [Test]

@@ -350,18 +350,18 @@ namespace Talsatia.Youtube
         }
 
         /// <summary>
-        /// Both boxes only have to be non-empty; the work and the resetting of the boxes happen in
-        /// CreateCustomKeywordListAndDoOtherWork.
+        /// Both boxes have to be non-empty and changed from their placeholders; the work and the
+        /// resetting of the boxes happen in CreateCustomKeywordListAndDoOtherWork.
         /// </summary>
         private void BtnSaveList_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(TbxCustomList.Text))
+            if (string.IsNullOrEmpty(TbxCustomList.Text) || TbxCustomList.Text == _defaultCustomListText)
             {
                 MessageBox.Show("Enter the custom keywords.", "Info");
                 return;
             }
 
-            if (string.IsNullOrEmpty(TbxCustomListName.Text))
+            if (string.IsNullOrEmpty(TbxCustomListName.Text) || TbxCustomListName.Text == _defaultCustomListName)
             {
                 MessageBox.Show("Enter the custom list name.", "Info");
                 return;
@@ -634,7 +634,7 @@ namespace Talsatia.Youtube
             string result = text;
             if (text.Contains("\\u"))
             {
-                result = text.Replace(text.Substring(text.IndexOf("\\u"), 7), "");
+                result = text.Replace(text.Substring(text.IndexOf("\\u"), 6), "");
             }
             return result;
         }
