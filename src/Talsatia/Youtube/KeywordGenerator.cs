@@ -312,13 +312,13 @@ namespace Talsatia.Youtube
         {
             List<string> result = null;
             List<string> textList = new List<string>();
-            string buyerKeywordsRawText = string.Empty;
+            string entriesRawText = string.Empty;
             using (var reader = new StreamReader(filePath))
             {
-                buyerKeywordsRawText = reader.ReadToEnd();
+                entriesRawText = reader.ReadToEnd();
                 reader.Close();
             }
-            result = Helper.GetSplitKeywords(buyerKeywordsRawText);
+            result = Helper.GetSplitKeywords(entriesRawText);
             if (result != null && result.Any())
             {
                 foreach (var item in result)
@@ -564,14 +564,14 @@ namespace Talsatia.Youtube
                                 // Fallback when no ",0 appears. Splitting p(["cat",[["cat
                                 // a",1],["cat b",1]] on [" gives "p(", "cat\",[", "cat a\",1],",
                                 // and so on.
-                                List<string> rawKeywordListFromFile = response.Split(new string[] { "[\"" }, StringSplitOptions.None).ToList();
-                                if (rawKeywordListFromFile != null && rawKeywordListFromFile.Any())
+                                List<string> responsePieces = response.Split(new string[] { "[\"" }, StringSplitOptions.None).ToList();
+                                if (responsePieces != null && responsePieces.Any())
                                 {
                                     // Skips the text before the first [" and the echoed query
                                     // piece, leaving one piece per suggestion.
-                                    rawKeywordListFromFile = rawKeywordListFromFile.Skip(2).ToList();
+                                    responsePieces = responsePieces.Skip(2).ToList();
                                     int index = 0;
-                                    foreach (var item in rawKeywordListFromFile)
+                                    foreach (var item in responsePieces)
                                     {
                                         // Keeps the text up to the first ", so "cat a\",1],"
                                         // becomes "cat a".

@@ -150,9 +150,9 @@ namespace Talsatia.Youtube
 
         private void DataGridAccounts_DoubleClick(object sender, EventArgs e)
         {
-            var v = dataGridAccounts.Columns["Mask"].Visible;
-            dataGridAccounts.Columns["Mask"].Visible = !v;
-            dataGridAccounts.Columns["Password"].Visible = v;
+            var maskVisible = dataGridAccounts.Columns["Mask"].Visible;
+            dataGridAccounts.Columns["Mask"].Visible = !maskVisible;
+            dataGridAccounts.Columns["Password"].Visible = maskVisible;
         }
 
         private void SaveUser()
@@ -178,8 +178,8 @@ namespace Talsatia.Youtube
                     }
                     else
                     {
-                        string tw = "Update tblUser Set Email='"+ textEmail.Text.Replace("'", "''")+"', [Password]='" + textPassword.Text.Replace("'", "''") + "', Channels='" + tbChannel.Text.Replace("'", "''") + "' Where ID=" + EditUserID;
-                        DataAccessLayer.ExecuteNonQuery(new[] { tw });
+                        string sql = "Update tblUser Set Email='"+ textEmail.Text.Replace("'", "''")+"', [Password]='" + textPassword.Text.Replace("'", "''") + "', Channels='" + tbChannel.Text.Replace("'", "''") + "' Where ID=" + EditUserID;
+                        DataAccessLayer.ExecuteNonQuery(new[] { sql });
                     }
                 }
                 else
@@ -241,7 +241,7 @@ namespace Talsatia.Youtube
             }
         }
 
-      private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+      private void cboChannelsLE_SelectedIndexChanged(object sender, EventArgs e)
       {
         if (cboChannelsLE.SelectedItem != null)
         {
@@ -249,7 +249,7 @@ namespace Talsatia.Youtube
         }
       }
 
-      private void comboBox1_SelectedValueChanged(object sender, EventArgs e)
+      private void cboAccountsLE_SelectedValueChanged(object sender, EventArgs e)
       {
         {
           if (cboAccountsLE.SelectedIndex <= 0)
@@ -567,8 +567,8 @@ namespace Talsatia.Youtube
         try
         {
           StringBuilder sb = new StringBuilder();
-          var v = System.IO.File.OpenText(filename);
-          string line = v.ReadLine();
+          var reader = System.IO.File.OpenText(filename);
+          string line = reader.ReadLine();
           while (line != null)
           {
             string[] array;
@@ -589,9 +589,9 @@ namespace Talsatia.Youtube
               _keywordResponseListForCompetition.Add(new KeywordResponse { Id = Guid.NewGuid().ToString(), Keyword = keyword, Count = count});
             }
 
-            line = v.ReadLine();
+            line = reader.ReadLine();
           }
-          v.Close();
+          reader.Close();
 
           dataGridView1.DataSource = null;
           dataGridView1.DataSource = _keywordResponseListForCompetition;
@@ -893,21 +893,21 @@ namespace Talsatia.Youtube
         if (browser == null)
           return false;
 
-        HtmlElement myHtmlElement = browser.Document.GetElementById("identity-prompt-form");
-        HtmlElement myHtmlElement2 = browser.Document.GetElementById("identity-prompt-confirm-button");
-        HtmlElementCollection hec = browser.Document.GetElementsByTagName("pageid");
+        HtmlElement promptForm = browser.Document.GetElementById("identity-prompt-form");
+        HtmlElement confirmButton = browser.Document.GetElementById("identity-prompt-confirm-button");
+        HtmlElementCollection pageIdElements = browser.Document.GetElementsByTagName("pageid");
 
-        if (myHtmlElement == null || myHtmlElement2 == null)
+        if (promptForm == null || confirmButton == null)
           return false;
         else
         {
-          hec = myHtmlElement.All.GetElementsByName("pageid");
+          pageIdElements = promptForm.All.GetElementsByName("pageid");
 
-          if (hec.Count > 0)
+          if (pageIdElements.Count > 0)
           {
-            hec[0].InvokeMember("click");
+            pageIdElements[0].InvokeMember("click");
             Thread.Sleep(500);
-            myHtmlElement2.InvokeMember("click");
+            confirmButton.InvokeMember("click");
             Thread.Sleep(500);
 
             return true;
@@ -927,14 +927,14 @@ namespace Talsatia.Youtube
 
       public void WaitOutBusyMode()
       {
-        _isbb = true;
-        sDelegate = new SDelegate(IsBrowserBusy);
-        btnAdd.Invoke(sDelegate);
-        while (_isbb)
+        _isBrowserBusy = true;
+        busyCheckDelegate = new SDelegate(IsBrowserBusy);
+        btnAdd.Invoke(busyCheckDelegate);
+        while (_isBrowserBusy)
         {
           System.Threading.Thread.Sleep(1000);
 
-          btnAdd.Invoke(sDelegate);
+          btnAdd.Invoke(busyCheckDelegate);
           System.Diagnostics.Debug.Print("In Busy Mode");
         }
       }
@@ -942,19 +942,19 @@ namespace Talsatia.Youtube
       public void WaitForKeyAsync()
       {
         _continueKeyPressed = false;
-        kDelegate = new SDelegate(IsContinuePressed);
+        continueCheckDelegate = new SDelegate(IsContinuePressed);
         while (!_continueKeyPressed)
         {
           System.Threading.Thread.Sleep(1000);
 
-          btnAdd.Invoke(kDelegate);
+          btnAdd.Invoke(continueCheckDelegate);
           System.Diagnostics.Debug.Print("Waiting for key");
         }
       }
 
       public void IsBrowserBusy()
       {
-        _isbb = _youtubeEventForm.WebBrowserControl.IsBusy;
+        _isBrowserBusy = _youtubeEventForm.WebBrowserControl.IsBusy;
       }
 
       public void IsContinuePressed()

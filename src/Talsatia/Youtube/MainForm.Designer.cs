@@ -893,7 +893,7 @@ namespace Talsatia.Youtube
             this.cboAccountsLE.Name = "cboAccountsLE";
             this.cboAccountsLE.Size = new System.Drawing.Size(220, 21);
             this.cboAccountsLE.TabIndex = 1;
-            this.cboAccountsLE.SelectedValueChanged += new System.EventHandler(this.comboBox1_SelectedValueChanged);
+            this.cboAccountsLE.SelectedValueChanged += new System.EventHandler(this.cboAccountsLE_SelectedValueChanged);
             // 
             // label16
             // 
@@ -912,7 +912,7 @@ namespace Talsatia.Youtube
             this.cboChannelsLE.Name = "cboChannelsLE";
             this.cboChannelsLE.Size = new System.Drawing.Size(220, 21);
             this.cboChannelsLE.TabIndex = 3;
-            this.cboChannelsLE.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.cboChannelsLE.SelectedIndexChanged += new System.EventHandler(this.cboChannelsLE_SelectedIndexChanged);
             // 
             // label17
             // 

@@ -75,11 +75,11 @@ namespace Talsatia.Youtube
             HtmlNode htmlNode = doc.DocumentNode;
             // The XPath compares the whole class attribute, so an entry's div must carry exactly
             // this one class value.
-            HtmlNodeCollection NodeCollection = htmlNode.SelectNodes("//div[@class='vm-video-info-container']");
+            HtmlNodeCollection eventNodes = htmlNode.SelectNodes("//div[@class='vm-video-info-container']");
             HtmlNode nodeFound = null;
             string eventUrl = "";
             string channelUrl = "";
-            foreach (var node in NodeCollection ?? Enumerable.Empty<HtmlNode>())
+            foreach (var node in eventNodes ?? Enumerable.Empty<HtmlNode>())
             {
                 // Whitespace and line breaks are stripped from link text, and spaces from the
                 // keyword, so keyword "Live Show" matches text "Live\n Show" (both become
@@ -111,9 +111,9 @@ namespace Talsatia.Youtube
             // A relative link such as "/abc" becomes absolute by dropping the leading slash and
             // prefixing the site root.
             if (channelUrl.StartsWith("/")) channelUrl = "https://www.youtube.com/" + channelUrl.TrimStart('/');
-            var tblProjects = new tblProjects();
+            var project = new tblProjects();
             // If no entry matched, eventUrl is still empty and an empty link is stored.
-            tblProjects.AddEntry(projectId, _selectedEventKeyword, eventUrl);
+            project.AddEntry(projectId, _selectedEventKeyword, eventUrl);
             ShowProjectEntries(projectId);
             _youtubeEventForm.WebBrowserControl.Navigate(channelUrl);
         }

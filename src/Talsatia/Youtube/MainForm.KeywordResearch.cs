@@ -407,7 +407,7 @@ namespace Talsatia.Youtube
             btnFind.Enabled = false;
             btnRemoveKeyword.Enabled = false;
 
-            bool CorrectMatch = cbkExactMatch.Checked;
+            bool exactMatch = cbkExactMatch.Checked;
 
             try
             {
@@ -419,7 +419,7 @@ namespace Talsatia.Youtube
                     // wrapped in double quotes, as in the example below.
                     var keyword = "allintitle:\u00A0";
                     //eg.: allintitle:"Witcher 3 Wild Hunt Shadow of the North"
-                    if (CorrectMatch)
+                    if (exactMatch)
                         keyword += "\"" + item + "\"";
                     else
                         keyword += item;
@@ -530,13 +530,13 @@ namespace Talsatia.Youtube
         }
 
         /// <summary>
-        /// Writes from _keywordResponseListForCompetition whatever the arguments hold; list1 only
-        /// decides whether the dialog opens. CSV output has a Keywords,Count header and unquoted
-        /// keywords, and any other extension gets tab-separated lines.
+        /// Writes from _keywordResponseListForCompetition whatever the arguments hold;
+        /// keywordResponses only decides whether the dialog opens. CSV output has a Keywords,Count
+        /// header and unquoted keywords, and any other extension gets tab-separated lines.
         /// </summary>
-        private void SaveTxtOrCsvFile(List<string> list = null, List<KeywordResponse> list1 = null)
+        private void SaveTxtOrCsvFile(List<string> list = null, List<KeywordResponse> keywordResponses = null)
         {
-            if (list1 != null && list1.Any())
+            if (keywordResponses != null && keywordResponses.Any())
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "Txt files (*.txt)|*.txt|Csv files (*.csv)|*.csv";
@@ -582,11 +582,11 @@ namespace Talsatia.Youtube
             }
         }
 
-        private void SaveTxtOrCsvList(List<string> list = null, string list1 = null)
+        private void SaveTxtOrCsvList(List<string> list = null, string text = null)
         {
             // The string argument only gates the dialog; the lines written always come from
             // TbxKeywords, split on CRLF (the text box's line break) with empty lines dropped.
-            if (list1 != null && list1.Any())
+            if (text != null && text.Any())
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "Txt files (*.txt)|*.txt|Csv files (*.csv)|*.csv";
@@ -903,9 +903,9 @@ namespace Talsatia.Youtube
             if (elements == null)
                 return false;
 
-            var value = elements.GetElementsByName("title");
-            if (value != null && value.Count > 0)
-                value[0].SetAttribute("value", title);
+            var titleInputs = elements.GetElementsByName("title");
+            if (titleInputs != null && titleInputs.Count > 0)
+                titleInputs[0].SetAttribute("value", title);
             else
                 return true;
 
@@ -917,42 +917,42 @@ namespace Talsatia.Youtube
 
             txtBoxTitle.InnerText = title;
 
-            var element1 = _youtubeEventForm.WebBrowserControl.Document.GetElementsByTagName("textarea");
-            if (element1 == null)
+            var textareas = _youtubeEventForm.WebBrowserControl.Document.GetElementsByTagName("textarea");
+            if (textareas == null)
                 return false;
 
-            var value1 = element1.GetElementsByName("description");
-            if (value1 != null && value1.Count > 0)
-                value1[0].SetAttribute("value", description);
+            var descriptionInputs = textareas.GetElementsByName("description");
+            if (descriptionInputs != null && descriptionInputs.Count > 0)
+                descriptionInputs[0].SetAttribute("value", description);
             else
                 return false;
 
-            var value2 = element1.GetElementsByName("creator_share_custom_message");
-            if (value2 != null && value2.Count > 0)
-                value2[0].SetAttribute("value", messageToAddOnVideo);
+            var messageInputs = textareas.GetElementsByName("creator_share_custom_message");
+            if (messageInputs != null && messageInputs.Count > 0)
+                messageInputs[0].SetAttribute("value", messageToAddOnVideo);
             else
                 return false;
 
-            var chekBoxCrowdFunding = _youtubeEventForm.WebBrowserControl.Document.GetElementById("live-custom-mode-checkbox");
-            if (chekBoxCrowdFunding == null)
+            var checkBoxCrowdFunding = _youtubeEventForm.WebBrowserControl.Document.GetElementById("live-custom-mode-checkbox");
+            if (checkBoxCrowdFunding == null)
                 return false;
 
-            chekBoxCrowdFunding.SetAttribute("checked", "true");
+            checkBoxCrowdFunding.SetAttribute("checked", "true");
 
             // The two share check boxes are ticked only when present; their absence does not fail
             // the call.
-            var value3 = elements.GetElementsByName("creator_share_gplus");
-            if (value3 != null && value3.Count > 0)
-                value3[0].SetAttribute("checked", "true");
+            var gplusInputs = elements.GetElementsByName("creator_share_gplus");
+            if (gplusInputs != null && gplusInputs.Count > 0)
+                gplusInputs[0].SetAttribute("checked", "true");
 
-            var value4 = elements.GetElementsByName("creator_share_twitter");
-            if (value4 != null && value4.Count > 0)
-                value4[0].SetAttribute("checked", "true");
+            var twitterInputs = elements.GetElementsByName("creator_share_twitter");
+            if (twitterInputs != null && twitterInputs.Count > 0)
+                twitterInputs[0].SetAttribute("checked", "true");
 
             // The keywords input receives the tags, each followed by a comma.
-            var value5 = elements.GetElementsByName("keywords");
-            if (value5 != null && value5.Count > 0)
-                value5[0].SetAttribute("value", string.Join(",", tags) + ",");
+            var keywordsInputs = elements.GetElementsByName("keywords");
+            if (keywordsInputs != null && keywordsInputs.Count > 0)
+                keywordsInputs[0].SetAttribute("value", string.Join(",", tags) + ",");
 
             bool buttonClicked = false;
 

@@ -29,8 +29,8 @@ namespace Talsatia.Youtube
             if (channelDiv != null && channelDiv.ChildNodes != null && channelDiv.ChildNodes.Any())
             {
                 channelDiv.ChildNodes.RemoveAt(0);
-                var channeles = channelDiv.Descendants("li").ToList();
-                foreach (var channel in channeles)
+                var channelItems = channelDiv.Descendants("li").ToList();
+                foreach (var channel in channelItems)
                 {
                     var channelNameNode = channel.Descendants().Where(n => n.GetAttributeValue("class", "").Equals("page-info-name")).FirstOrDefault();
 
@@ -63,8 +63,8 @@ namespace Talsatia.Youtube
             if (channelDiv != null && channelDiv.ChildNodes != null && channelDiv.ChildNodes.Any())
             {
                 channelDiv.ChildNodes.RemoveAt(0);
-                var channelList1 = channelDiv.Descendants("li").ToList();
-                foreach (var channel in channelList1)
+                var channelItems = channelDiv.Descendants("li").ToList();
+                foreach (var channel in channelItems)
                 {
                     var channelNameNode = channel.Descendants().Where(n => n.GetAttributeValue("class", "").Equals("page-info-name")).FirstOrDefault();
 
@@ -87,8 +87,8 @@ namespace Talsatia.Youtube
             if (channelDiv != null && channelDiv.ChildNodes != null && channelDiv.ChildNodes.Any())
             {
                 channelDiv.ChildNodes.RemoveAt(0);
-                var channelList1 = channelDiv.Descendants("li").ToList();
-                foreach (var channel in channelList1)
+                var channelItems = channelDiv.Descendants("li").ToList();
+                foreach (var channel in channelItems)
                 {
                     var channelNameNode = channel.Descendants().Where(n => n.GetAttributeValue("class", "").Equals("page-info-name")).FirstOrDefault();
 

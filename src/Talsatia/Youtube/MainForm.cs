@@ -38,56 +38,56 @@ namespace Talsatia.Youtube
         private HttpClient _client;
         // Accounts
 
-        public string TheValue
+        public string Email
         {
             // The getter returns the backing field, not textEmail.Text, so text typed into the box
             // afterwards is not seen through this property.
-            get { return _theValue; }
+            get { return _email; }
             // Assigning stores the value and copies it into textEmail in the same step, keeping
             // the two in sync only for writes made through this property.
             set
             {
-                this._theValue = value;
-                this.textEmail.Text = this._theValue;
+                this._email = value;
+                this.textEmail.Text = this._email;
             }
         }
 
-        public string TheValue2
+        public string Password
         {
-            // Same pattern as TheValue, but mirrored into textPassword; the getter ignores later
+            // Same pattern as Email, but mirrored into textPassword; the getter ignores later
             // edits to the box.
-            get { return _theValue2; }
+            get { return _password; }
             set
             {
-                this._theValue2 = value;
-                this.textPassword.Text = this._theValue2;
+                this._password = value;
+                this.textPassword.Text = this._password;
             }
         }
-        public string channel
+        public string Channel
         {
-            get { return _ch; }
+            get { return _channel; }
             // Setting the property copies the value into tbChannel; reading it returns only the
             // last value assigned here.
             set
             {
-                this._ch = value;
-                this.tbChannel.Text = this._ch;
+                this._channel = value;
+                this.tbChannel.Text = this._channel;
             }
         }
 
         /// <summary>
-        /// Backing fields for TheValue, TheValue2 and channel; they are changed only through those
+        /// Backing fields for Email, Password and Channel; they are changed only through those
         /// setters.
         /// </summary>
-        private string _theValue;
-        private string _theValue2;
-        private string _ch; 
+        private string _email;
+        private string _password;
+        private string _channel; 
         // Accounts
 
         private DataTable dtProjectKewords;
-        private SDelegate sDelegate;
-        private SDelegate kDelegate;
-        private bool _isbb;
+        private SDelegate busyCheckDelegate;
+        private SDelegate continueCheckDelegate;
+        private bool _isBrowserBusy;
 
         private TabControl tabControl1;
         private TabPage tabPage1;
