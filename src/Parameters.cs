@@ -48,8 +48,7 @@ public class Parameters
     {
         get
         {
-            String[] o = (String[])Name.ToArray(typeof(string));
-            return o;
+            return (String[])Name.ToArray(typeof(string));
         }
     }
 
@@ -60,8 +59,7 @@ public class Parameters
     {
         get
         {
-            Object[] o = (Object[])Value.ToArray(typeof(object));
-            return o;
+            return (Object[])Value.ToArray(typeof(object));
         }
     }
 

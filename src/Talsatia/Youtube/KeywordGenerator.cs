@@ -276,7 +276,7 @@ namespace Talsatia.Youtube
             List<string> keywordList = new List<string>();
             for (char item = 'a'; item <= 'z'; item++)
             {
-                keywordList.Add(text + " " + item.ToString());
+                keywordList.Add(text + " " + item);
             }
 
             return keywordList;

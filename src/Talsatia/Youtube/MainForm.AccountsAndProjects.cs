@@ -61,7 +61,6 @@ namespace Talsatia.Youtube
             cbGoogles.DisplayMember = "Text";
             cbGoogles.ValueMember = "Value";
 
-            var items = new List<ComboboxItem>();
 
 
             var item = new ComboboxItem();
@@ -377,7 +376,7 @@ namespace Talsatia.Youtube
         int headerCounter = 0;
         Random random = new System.Random();
 
-        for (int result = 0; result < ((max) / 10); result++)
+        for (int result = 0; result < max / 10; result++)
         {
           while (true)
           {
@@ -418,8 +417,7 @@ namespace Talsatia.Youtube
               request.Accept = "image/gif, image/x-xbitmap, image/jpeg, image/pjpeg, application/x-shockwave-flash, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/msword, */*";
               request.Headers.Add("Accept-Language: en-US,en");
 
-              Encoding encode = System.Text.Encoding.GetEncoding("utf-8");
-              request.UserAgent = this.UserAgents[random.Next(UserAgents.Count)].ToString();
+              request.UserAgent = this.UserAgents[random.Next(UserAgents.Count)];
               request.KeepAlive = true;
               request.Headers.Set("Pragma", "no-cache");
               request.Credentials = CredentialCache.DefaultCredentials;
@@ -566,7 +564,6 @@ namespace Talsatia.Youtube
         int count = 0;
         try
         {
-          StringBuilder sb = new StringBuilder();
           var reader = System.IO.File.OpenText(filename);
           string line = reader.ReadLine();
           while (line != null)

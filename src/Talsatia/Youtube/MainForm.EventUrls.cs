@@ -48,7 +48,7 @@ namespace Talsatia.Youtube
                 finishedLoading = bool.Parse(result.ToString());
                 Debug.Print("Waiting to finish loading");
                 Func<WebBrowser, string, bool> dummyPageParser = YTSelectIfChannelPage;
-                object dummyresult = btnAdd.Invoke(dummyPageParser, browser, "<>");
+                btnAdd.Invoke(dummyPageParser, browser, "<>");
             }
             // Extra two-second pause after the parser reports the page finished.
             Thread.Sleep(2000);

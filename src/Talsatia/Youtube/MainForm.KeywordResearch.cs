@@ -608,7 +608,7 @@ namespace Talsatia.Youtube
                             {
                                 // Each CSV row is the keyword followed by a comma, under a
                                 // one-column Keywords header.
-                                writer.WriteLine(item.ToString() + ",");
+                                writer.WriteLine(item + ",");
                             }
                         }
                     }
@@ -620,7 +620,7 @@ namespace Talsatia.Youtube
                         {
                             foreach (var item in TbxKeywords.Text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
                             {
-                                writer.WriteLine(item.ToString());
+                                writer.WriteLine(item);
                             }
                         }
                     }

@@ -114,7 +114,7 @@ namespace Talsatia.Youtube
                     webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wbAddChannelsInComboBox);
 
                     _channels = string.Join(",", _channelList);
-                    tbChannel.Text = _channels.ToString();
+                    tbChannel.Text = _channels;
 
                     tblUser user = new tblUser();
                     if (btnAdd.Text == "Save")
@@ -166,7 +166,7 @@ namespace Talsatia.Youtube
                     _youtubeEventForm.WebBrowserControl.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(AddChannelsInComboBox);
 
                     _channels = string.Join(" | ", _channelList);
-                    tbChannel.Text = _channels.ToString();
+                    tbChannel.Text = _channels;
 
                     tblUser user = new tblUser();
                     var sql = "Insert Into tblUser(Email,[Password],Channels) Values('" + textEmail.Text.Replace("'", "''") + "','" + textPassword.Text.Replace("'", "''") + "','" + _channels.Replace("'", "''") + "')";
@@ -262,8 +262,7 @@ namespace Talsatia.Youtube
         {
             if (e.Url.OriginalString.StartsWith("https://accounts.google.com/o/oauth2"))
             {
-                bool result = false;
-                result = CreateEvent(_selectedEventKeyword, _selectedEventKeyword, new string[] { _selectedEventKeyword }, _selectedEventKeyword);
+                bool result = CreateEvent(_selectedEventKeyword, _selectedEventKeyword, new string[] { _selectedEventKeyword }, _selectedEventKeyword);
                 if (result)
                 {
                     webBrowser1.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(wbNavigateToEventPageCompleted);
@@ -283,8 +282,7 @@ namespace Talsatia.Youtube
             {
                 _youtubeEventForm.WebBrowserControl.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(NavigateToEventPageCompleted);
                 _youtubeEventForm.WebBrowserControl.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(DummyHandler);
-                bool result = false;
-                result = CreateEvent(_selectedEventKeyword, _selectedEventKeyword, new string[] { _selectedEventKeyword }, _selectedEventKeyword);
+                bool result = CreateEvent(_selectedEventKeyword, _selectedEventKeyword, new string[] { _selectedEventKeyword }, _selectedEventKeyword);
                 if (result)
                 {
                     _youtubeEventForm.WebBrowserControl.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(EventCreateButtonClicked);

@@ -139,9 +139,7 @@ namespace Talsatia.Youtube
         {
             this.webBrowser1.DocumentCompleted -= this.wbNavigateToLoginCompleted;
 
-            bool isSuccess = false;
-
-            isSuccess = wbSubmitEmailAndProceedToNext(this.textEmail.Text);
+            bool isSuccess = wbSubmitEmailAndProceedToNext(this.textEmail.Text);
 
             if (!isSuccess)
             {
@@ -245,9 +243,7 @@ namespace Talsatia.Youtube
             this.webBrowser1.DocumentCompleted -= this.wbNavigateToSubmitPassword;
             this.webBrowser1.DocumentCompleted += this.wbSignInCompleted;
 
-            bool isSuccess = false;
-
-            isSuccess = SubmitEmailAndPass(this.textEmail.Text, this.textPassword.Text);
+            bool isSuccess = SubmitEmailAndPass(this.textEmail.Text, this.textPassword.Text);
 
             if (!isSuccess)
             {
@@ -265,9 +261,7 @@ namespace Talsatia.Youtube
             this._youtubeEventForm.WebBrowserControl.DocumentCompleted -= NavigateToSubmitPassword;
             this._youtubeEventForm.WebBrowserControl.DocumentCompleted += SignInCompleted;
 
-            bool isSuccess = false;
-
-            isSuccess = SubmitEmailAndPass(this.textEmail.Text, this.textPassword.Text);
+            bool isSuccess = SubmitEmailAndPass(this.textEmail.Text, this.textPassword.Text);
 
             if (!isSuccess)
             {
@@ -327,9 +321,7 @@ namespace Talsatia.Youtube
             this.webBrowser1.DocumentCompleted -= this.wbNavigateToFreshLogin;
             this.webBrowser1.DocumentCompleted += this.wbNavigateToSubmitEmailAddressCompleted;
 
-            bool isSuccess = false;
-
-            isSuccess = wbSubmitEmailAndProceedToNext(this.textEmail.Text);
+            bool isSuccess = wbSubmitEmailAndProceedToNext(this.textEmail.Text);
 
             if (!isSuccess)
             {
@@ -346,9 +338,7 @@ namespace Talsatia.Youtube
             this._youtubeEventForm.WebBrowserControl.DocumentCompleted -= NavigateToFreshLogin;
             this._youtubeEventForm.WebBrowserControl.DocumentCompleted += NavigateToSubmitEmailAddressCompleted;
 
-            bool isSuccess = false;
-
-            isSuccess = SubmitEmailAndProceedToNext(this.textEmail.Text);
+            bool isSuccess = SubmitEmailAndProceedToNext(this.textEmail.Text);
 
             if (!isSuccess)
             {
@@ -389,9 +379,7 @@ namespace Talsatia.Youtube
             this.webBrowser1.DocumentCompleted -= this.wbNavigateToSubmitEmailAddressCompleted;
             this.webBrowser1.DocumentCompleted += this.wbNavigateToSubmitPasswordAndSignInCompleted;
 
-            bool isSuccess = false;
-
-            isSuccess = wbSubmitPasswordAndSignIn(this.textPassword.Text);
+            bool isSuccess = wbSubmitPasswordAndSignIn(this.textPassword.Text);
 
             if (!isSuccess)
             {
@@ -415,9 +403,7 @@ namespace Talsatia.Youtube
             // the wait reaches it.
             this._youtubeEventForm.WebBrowserControl.DocumentCompleted += NavigateToSubmitPasswordAndSignInCompleted;
 
-            bool isSuccess = false;
-
-            isSuccess = SubmitPasswordAndSignIn(this.TbxPassword.Text);
+            bool isSuccess = SubmitPasswordAndSignIn(this.TbxPassword.Text);
 
             if (!isSuccess)
             {
