@@ -386,10 +386,10 @@ public class DataAccessLayer
     /// <summary>
     /// execute SQL query using parameters 'no result'
     /// </summary>
-    /// <param name="toString"></param>
+    /// <param name="commandText"></param>
     /// <param name="parameters"></param>
     /// <returns></returns>
-    public static Response ExecuteNonQueryWithCommandText(string toString, Parameters parameters)
+    public static Response ExecuteNonQueryWithCommandText(string commandText, Parameters parameters)
     {
         Response o = new Response();
         int RowsEffected = 0;
@@ -399,7 +399,7 @@ public class DataAccessLayer
         {
             cn.Open();
 
-            OleDbCommand cmd = new OleDbCommand(toString, cn);
+            OleDbCommand cmd = new OleDbCommand(commandText, cn);
             cmd.CommandType = CommandType.Text;
 
             for (int i = 0; i < parameters.Count; i++)

@@ -73,14 +73,14 @@ namespace Talsatia.Youtube
                                 // The first two pieces before the first suggestion opener are
                                 // skipped; each later piece is cut at its first ", to get the
                                 // suggestion text.
-                                var raw = result.Split(new string[] { "[\"" }, StringSplitOptions.None).ToList();
+                                var responsePieces = result.Split(new string[] { "[\"" }, StringSplitOptions.None).ToList();
 
-                                if (raw != null && raw.Any())
+                                if (responsePieces != null && responsePieces.Any())
                                 {
-                                    raw = raw.Skip(2).ToList();
+                                    responsePieces = responsePieces.Skip(2).ToList();
                                     int index = 0;
 
-                                    foreach (string item in raw)
+                                    foreach (string item in responsePieces)
                                     {
                                         var addToList = item.Substring(0, item.IndexOf("\","));
                                         suggestionList.Add(RemoveUnwantedString(addToList));
@@ -840,11 +840,11 @@ namespace Talsatia.Youtube
 
             txtBoxPassword.InnerText = password;
 
-            var btnNext = webBrowser1.Document.GetElementById("signIn");
-            if (btnNext == null)
+            var btnSignIn = webBrowser1.Document.GetElementById("signIn");
+            if (btnSignIn == null)
                 return false;
 
-            btnNext.InvokeMember("click");
+            btnSignIn.InvokeMember("click");
             return true;
         }
         /// <summary>
@@ -858,11 +858,11 @@ namespace Talsatia.Youtube
 
             txtBoxPassword.SetAttribute("value", password);
 
-            var btnNext = _youtubeEventForm.WebBrowserControl.Document.GetElementById("signIn");
-            if (btnNext == null)
+            var btnSignIn = _youtubeEventForm.WebBrowserControl.Document.GetElementById("signIn");
+            if (btnSignIn == null)
                 return false;
 
-            btnNext.InvokeMember("click");
+            btnSignIn.InvokeMember("click");
             return true;
         }
 
@@ -884,11 +884,11 @@ namespace Talsatia.Youtube
 
             txtBoxPassword.InnerText = password;
 
-            var btnNext = _youtubeEventForm.WebBrowserControl.Document.GetElementById("signIn");
-            if (btnNext == null)
+            var btnSignIn = _youtubeEventForm.WebBrowserControl.Document.GetElementById("signIn");
+            if (btnSignIn == null)
                 return false;
 
-            btnNext.InvokeMember("click");
+            btnSignIn.InvokeMember("click");
             return true;
         }
 
