@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Linq;
 
 /// <summary>
 /// used to pass parameters to stored procedure

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.OleDb;
 
 /// <summary>
 /// tblUser table business code

@@ -6,12 +6,8 @@
  * handlers toggle password masking, open help pages and save the keyword box text.
  */
 using System;
-using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using Newtonsoft.Json.Linq;
 using HtmlAgilityPack;
 using System.Windows.Forms;
 using System.Threading;

@@ -13,16 +13,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using HtmlAgilityPack;
 
 using Talsatia.Youtube.Models;
 using Talsatia.Youtube.Utils;
 using Talsatia.Youtube.Properties;
 
-using Newtonsoft.Json.Linq;
 
 namespace Talsatia.Youtube
 {

@@ -9,15 +9,10 @@
  * switcher. The chosen chooser entry is kept in _accountId between handlers, and any step that
  * cannot submit switches the chain to an error handler that re-enables the form's controls.
  */
-using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using HtmlAgilityPack;
-using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
-using System.Net.Http.Headers;
 
 namespace Talsatia.Youtube
 {
