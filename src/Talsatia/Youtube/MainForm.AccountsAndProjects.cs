@@ -60,8 +60,6 @@ namespace Talsatia.Youtube
             cbGoogles.DisplayMember = "Text";
             cbGoogles.ValueMember = "Value";
 
-
-
             var item = new ComboboxItem();
             item.Text = "Choose Google Country";
             item.Value = "-1";
