@@ -111,11 +111,12 @@ namespace Talsatia.Youtube.Tests
 
             Click("BtnDeleteListItem");
             Assert.AreEqual(new[] { "Hats" }, combo.Items.Cast<CustomKeyword>().Select(x => x.ListName));
+            combo.SelectedIndex = 0;
+            Assert.AreEqual("wool", Get<TextBox>("TbxCustomList").Text);
             Click("BtnDeleteCustomList");
             Assert.AreEqual(0, combo.Items.Count);
             Assert.AreEqual("[]", File.ReadAllText("Files/CustomKeywords.txt"));
-            // Mono's combo box throws while rebinding the shrunken list, inside the handlers' own
-            // catch, so their confirmations do not show here; the lists and the file are right.
+            Assert.AreEqual(new[] { "Item deleted successfully.", "List deleted successfully." }, Ui.Messages.Skip(3));
         }
 
         [Test]

@@ -659,7 +659,9 @@ namespace Talsatia.Youtube
 
                 // The DataSource is cleared before the same list instance is reassigned;
                 // reassigning the same reference alone does not make the combo reread the changed
-                // list.
+                // list. The list's CurrencyManager is refreshed first so that its position fits
+                // the shorter list.
+                ((CurrencyManager)BindingContext[_customKeywordList]).Refresh();
                 CmbCustomList.DataSource = null;
                 CmbCustomList.DataSource = _customKeywordList;
                 CmbCustomList.DisplayMember = "ListName";
@@ -707,6 +709,7 @@ namespace Talsatia.Youtube
                     outputFile.Close();
                 }
 
+                ((CurrencyManager)BindingContext[_customKeywordList]).Refresh();
                 CmbCustomList.DataSource = null;
                 CmbCustomList.DataSource = _customKeywordList;
                 CmbCustomList.DisplayMember = "ListName";
